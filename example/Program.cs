@@ -58,6 +58,11 @@ public static class Levels {
 		Engine.Frame(Step);
 	}
 
+	// One frame in which the first touch moves by dy pixels.
+	public static void Drag (float dy) {
+		Engine.Frame(Step, null, new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(0, dy) });
+	}
+
 	public static void Wait (float seconds) {
 		for (int i = 0; i < System.Math.Round(seconds / Step) && Engine.Running; i++) {
 			Engine.Frame(Step);
@@ -120,7 +125,7 @@ static class Program {
 			if (!float.TryParse(rest, out y)) {
 				return false;
 			}
-			Engine.Frame(Levels.Step, null, new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(0, y) });
+			Levels.Drag(y);
 			return true;
 		case "focus":
 			if (rest != "on" && rest != "off") {

@@ -29,10 +29,6 @@ public class GameTests {
 		return GUI.Drawn.Any(i => i.Text.StartsWith(text));
 	}
 
-	static void Drag (float dy) {
-		Engine.Frame(Levels.Step, null, new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(0, dy) });
-	}
-
 	static string[] OpenPanels () {
 		return Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.enabled && b.GetType().Name.Contains("GUI") && !b.GetType().Name.StartsWith("Main")).Select(b => b.GetType().Name).ToArray();
 	}
@@ -152,7 +148,7 @@ public class GameTests {
 		economy.hackingCountdownStartBonus = 12;
 		economy.paydayCountdownStartBonus = 30;
 		economy.areHackersUpgraded = true;
-		Drag(300);
+		Levels.Drag(300);
 		foreach (string item in new[] { "Minimum", "Hacking countdown", "Payday countdown", "Hackers upgrade" }) {
 			Assert.True(Levels.Click(item));
 		}
@@ -211,7 +207,7 @@ public class GameTests {
 		economy.dogeAmount = 60000;
 		Levels.Click("Shop");
 		Assert.False(Levels.Click("Hackers upgrade"));
-		Drag(300);
+		Levels.Drag(300);
 		Assert.True(Levels.Click("Hackers upgrade"));
 		Assert.True(economy.areHackersUpgraded);
 	}
