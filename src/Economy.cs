@@ -138,7 +138,7 @@ public class Economy : MonoBehaviour {
             dogeAmount -= hackingCountdownStartPrice;
             hackingCountdownStartBonus++;
             hackingCountdownStartPrice = hackingCountdownStartBonus * 1000 + 1000;
-            hackingCountdown = 30 - hackingCountdownStartBonus * 1;
+            hackingCountdown = 30 - hackingCountdownStartBonus * 2;
         }
     }
 
@@ -171,14 +171,14 @@ public class Economy : MonoBehaviour {
         hackingCountdownStartBonus = save.sHackingCountdownStartBonus;
         areHackersUpgraded = save.sAreHackersUpgraded;
 
-        faucetClickerPrice = faucetClickerAmount * 100 + 100;
+        faucetClickerPrice = faucetClickerAmount * 50 + 50;
         hackerPrice = hackerAmount * 1000 + 1000;
         maxHackPrice = maxHackBonus * 250 + 250;
         minHackPrice = minHackBonus * 250 + 250;
-        hackingCountdownStartPrice = hackingCountdownStartBonus * 500 + 500;
-        paydayCountdownStartPrice = paydayCountdownStartBonus * 250 + 250;
+        hackingCountdownStartPrice = hackingCountdownStartBonus * 1000 + 1000;
+        paydayCountdownStartPrice = paydayCountdownStartBonus * 500 + 500;
         hackingCountdown = 30 - hackingCountdownStartBonus * 2;
-        paydayCountdown = 180 - paydayCountdownStartBonus * 10;
+        paydayCountdown = 180 - paydayCountdownStartBonus * 5;
         maxHack = maxHackBonus * 25 + 100;
         minHack = minHackBonus * 25;
     }

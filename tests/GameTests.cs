@@ -171,7 +171,7 @@ public class GameTests {
 		Assert.Equal((1, 2000), (economy.hackerAmount, economy.hackerPrice));
 		Assert.Equal((125, 500), (economy.maxHack, economy.maxHackPrice));
 		Assert.Equal((25, 500), (economy.minHack, economy.minHackPrice));
-		Assert.Equal((1, 2000, 29f), (economy.hackingCountdownStartBonus, economy.hackingCountdownStartPrice, economy.hackingCountdown));
+		Assert.Equal((1, 2000, 28f), (economy.hackingCountdownStartBonus, economy.hackingCountdownStartPrice, economy.hackingCountdown));
 		Assert.Equal((1, 1000), (economy.paydayCountdownStartBonus, economy.paydayCountdownStartPrice));
 		Assert.True(economy.areHackersUpgraded);
 		economy.buyHackerUpgrade();
@@ -219,6 +219,8 @@ public class GameTests {
 		economy.dogeAmount = 1234;
 		economy.faucetClickerAmount = 2;
 		economy.maxHackBonus = 1;
+		economy.hackingCountdownStartBonus = 1;
+		economy.paydayCountdownStartBonus = 1;
 		economy.areHackersUpgraded = true;
 		stats.totalDogeEarned = 999;
 		stats.totalTimePassedHours = 3;
@@ -228,7 +230,9 @@ public class GameTests {
 		economy = Main();
 		stats = Object.FindObjectOfType<Statistics>();
 		Assert.True(Shows("Dogecoin amount: 1234"));
-		Assert.Equal((2, 300, 125, true), (economy.faucetClickerAmount, economy.faucetClickerPrice, economy.maxHack, economy.areHackersUpgraded));
+		Assert.Equal((2, 150, 125, true), (economy.faucetClickerAmount, economy.faucetClickerPrice, economy.maxHack, economy.areHackersUpgraded));
+		// Loaded prices follow the purchase formulas.
+		Assert.Equal((2000, 1000), (economy.hackingCountdownStartPrice, economy.paydayCountdownStartPrice));
 		Assert.Equal((999, 3f), (stats.totalDogeEarned, stats.totalTimePassedHours));
 
 		string file = Path.Combine(folder, "playerInfo.dat");
