@@ -48,7 +48,7 @@ public class Economy : MonoBehaviour {
         }
 
         if (paydayCountdown <= 0) {
-            paydayCountdown = 180 - paydayCountdownStartBonus * 5;
+            paydayCountdown = paydayCountdownStart - paydayCountdownStartBonus * 5;
             Payday();
         }
 
@@ -59,7 +59,7 @@ public class Economy : MonoBehaviour {
         if (hackingCountdown <= 0) {
             hacking = false;
             HackDone();
-            hackingCountdown = 30 - hackingCountdownStartBonus * 2;
+            hackingCountdown = hackingCountdownStart - hackingCountdownStartBonus * 2;
         }
 	}
 	
@@ -138,7 +138,7 @@ public class Economy : MonoBehaviour {
             dogeAmount -= hackingCountdownStartPrice;
             hackingCountdownStartBonus++;
             hackingCountdownStartPrice = hackingCountdownStartBonus * 1000 + 1000;
-            hackingCountdown = 30 - hackingCountdownStartBonus * 2;
+            hackingCountdown = hackingCountdownStart - hackingCountdownStartBonus * 2;
         }
     }
 
@@ -177,8 +177,8 @@ public class Economy : MonoBehaviour {
         minHackPrice = minHackBonus * 250 + 250;
         hackingCountdownStartPrice = hackingCountdownStartBonus * 1000 + 1000;
         paydayCountdownStartPrice = paydayCountdownStartBonus * 500 + 500;
-        hackingCountdown = 30 - hackingCountdownStartBonus * 2;
-        paydayCountdown = 180 - paydayCountdownStartBonus * 5;
+        hackingCountdown = hackingCountdownStart - hackingCountdownStartBonus * 2;
+        paydayCountdown = paydayCountdownStart - paydayCountdownStartBonus * 5;
         maxHack = maxHackBonus * 25 + 100;
         minHack = minHackBonus * 25;
     }
