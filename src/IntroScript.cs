@@ -26,7 +26,7 @@ public class IntroScript : MonoBehaviour {
             currentIndex++;
         }
 
-        if (currentIndex >= 24 && removeSymbol) {
+        if (currentIndex >= wholeText.Length && removeSymbol) {
             removeSymbol = false;
             InvokeRepeating("RemoveCharacter", 0.5f, 1);
             InvokeRepeating("AddCharacter", 1, 1);
